@@ -94,7 +94,7 @@ namespace System.Management
             read.Add("Description", key.GetValue("Description", string.Empty));
             read.Add("StartName", key.GetValue("ObjectName", string.Empty));
             read.Add("StartMode", StartModes[Convert.ToInt32(key.GetValue("Start", 3))]);
-            read.Add("State", key.GetValue("State", "Stopped"));
+            read.Add("State", ServiceTable.State(key));
             read.Add("PathName", key.GetValue("ImagePath", string.Empty));
             key.Close();
             this.properties = read;

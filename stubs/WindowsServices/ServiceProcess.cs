@@ -41,7 +41,7 @@ namespace System.ServiceProcess
             {
                 refusal = "The service cannot be started, either because it is disabled or because it has no enabled devices associated with it.";
             }
-            else if (key.GetValue("State", "Stopped").ToString() == "Running")
+            else if (ServiceTable.State(key) == "Running")
             {
                 refusal = "An instance of the service is already running.";
             }
@@ -55,7 +55,7 @@ namespace System.ServiceProcess
         public void Stop()
         {
             RegistryKey key = this.Open();
-            string refusal = key.GetValue("State", "Stopped").ToString() == "Stopped" ? "The service has not been started." : null;
+            string refusal = ServiceTable.State(key) == "Stopped" ? "The service has not been started." : null;
             this.SetState(key, "Stopped", "Cannot stop {0} service on computer '.'.", refusal);
         }
 
@@ -69,7 +69,7 @@ namespace System.ServiceProcess
             while (true)
             {
                 RegistryKey key = this.Open();
-                string state = key.GetValue("State", "Stopped").ToString();
+                string state = ServiceTable.State(key);
                 key.Close();
                 if (state == desiredStatus.ToString())
                 {

@@ -15,5 +15,13 @@ namespace WindowsServices
         {
             return Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\" + name, writable);
         }
+
+        /// <summary>
+        /// The service's live state, Running or Stopped; a service with no State has never started.
+        /// </summary>
+        internal static string State(RegistryKey key)
+        {
+            return key.GetValue("State", "Stopped").ToString();
+        }
     }
 }
