@@ -195,6 +195,24 @@ namespace TivoliTool.Tests
         }
 
         [Test]
+        public void ServiceLock_WhenUnlockFails_KeepsTheLockAndReportsTheError()
+        {
+            this.Start();
+            // An unlock.exe that exits with code 1: the example program, which does so when given no text.
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            File.Copy("Renmedor.Cryptography.Example.exe", Path.Combine(folder, "unlock.exe"));
+            File.Copy("Renmedor.Cryptography.dll", Path.Combine(folder, "Renmedor.Cryptography.dll"));
+            Environment.CurrentDirectory = folder;
+            this.Get<ToolStripMenuItem>("lockToolStripMenuItem").PerformClick();
+            Environment.CurrentDirectory = OutputFolder;
+            Directory.Delete(folder, true);
+            Assert.IsTrue(this.Get<ToolStripMenuItem>("lockToolStripMenuItem").Checked);
+            Assert.IsFalse(this.Get<ToolStripMenuItem>("startToolStripMenuItem").Enabled || this.Get<ToolStripMenuItem>("stopToolStripMenuItem").Enabled);
+            StringAssert.EndsWith("Unlocking service... ERROR\n.\\unlock.exe exited with code 1", this.Output());
+        }
+
+        [Test]
         public void ServiceStopStartRestart_ChangeTheServiceAndTheMenu()
         {
             Write(ServiceKey, "DisplayName", "BES Client");

@@ -123,8 +123,14 @@ namespace TivoliTool
                     }
                 }
 
-                // The checked state is toggled only after the external program has exited without
-                // an exception. It then tracks locked (checked) versus unlocked.
+                // A killed or failed run leaves the lock as it was and is reported as an error.
+                if (this.LockOrUnlockProcess.ExitCode != 0)
+                {
+                    throw new Exception(sFileName + " exited with code " + this.LockOrUnlockProcess.ExitCode);
+                }
+
+                // The checked state is toggled only after the external program has exited with
+                // code 0. It then tracks locked (checked) versus unlocked.
                 this.lockToolStripMenuItem.Checked = !this.lockToolStripMenuItem.Checked;
                 if (bLock)
                 {
@@ -617,12 +623,12 @@ namespace TivoliTool
                 if (key != null)
                 {
                     Microsoft.Win32.RegistryKey subkey = key.OpenSubKey("Team", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
-                    // CreateSubKey returns a key that is not used here. The subkey is reopened
+                    // CreateSubKey returns a key that is closed at once. The subkey is reopened
                     // with write access so that SetValue has a writable handle. The same pattern
                     // repeats for each property below.
                     if (subkey == null)
                     {
-                        key.CreateSubKey("Team", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+                        key.CreateSubKey("Team", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree).Close();
                         key.Flush();
                         subkey = key.OpenSubKey("Team", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     }
@@ -635,7 +641,7 @@ namespace TivoliTool
                     subkey = key.OpenSubKey("Department", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     if (subkey == null)
                     {
-                        key.CreateSubKey("Department", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+                        key.CreateSubKey("Department", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree).Close();
                         key.Flush();
                         subkey = key.OpenSubKey("Department", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     }
@@ -652,7 +658,7 @@ namespace TivoliTool
                         subkey = key.OpenSubKey("Group", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                         if (subkey == null)
                         {
-                            key.CreateSubKey("Group", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+                            key.CreateSubKey("Group", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree).Close();
                             key.Flush();
                             subkey = key.OpenSubKey("Group", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                         }
@@ -666,7 +672,7 @@ namespace TivoliTool
                     subkey = key.OpenSubKey("Location", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     if (subkey == null)
                     {
-                        key.CreateSubKey("Location", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+                        key.CreateSubKey("Location", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree).Close();
                         key.Flush();
                         subkey = key.OpenSubKey("Location", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     }
@@ -681,7 +687,7 @@ namespace TivoliTool
                     subkey = key.OpenSubKey("Platform", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     if (subkey == null)
                     {
-                        key.CreateSubKey("Platform", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+                        key.CreateSubKey("Platform", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree).Close();
                         key.Flush();
                         subkey = key.OpenSubKey("Platform", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     }
@@ -694,7 +700,7 @@ namespace TivoliTool
                     subkey = key.OpenSubKey("Environment", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     if (subkey == null)
                     {
-                        key.CreateSubKey("Environment", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+                        key.CreateSubKey("Environment", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree).Close();
                         key.Flush();
                         subkey = key.OpenSubKey("Environment", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     }
@@ -707,7 +713,7 @@ namespace TivoliTool
                     subkey = key.OpenSubKey("AccountID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     if (subkey == null)
                     {
-                        key.CreateSubKey("AccountID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+                        key.CreateSubKey("AccountID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree).Close();
                         key.Flush();
                         subkey = key.OpenSubKey("AccountID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     }
@@ -720,7 +726,7 @@ namespace TivoliTool
                     subkey = key.OpenSubKey("CustomerID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     if (subkey == null)
                     {
-                        key.CreateSubKey("CustomerID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+                        key.CreateSubKey("CustomerID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree).Close();
                         key.Flush();
                         subkey = key.OpenSubKey("CustomerID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     }
@@ -733,7 +739,7 @@ namespace TivoliTool
                     subkey = key.OpenSubKey("DeviceID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     if (subkey == null)
                     {
-                        key.CreateSubKey("DeviceID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+                        key.CreateSubKey("DeviceID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree).Close();
                         key.Flush();
                         subkey = key.OpenSubKey("DeviceID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     }
@@ -746,7 +752,7 @@ namespace TivoliTool
                     subkey = key.OpenSubKey("ServerID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     if (subkey == null)
                     {
-                        key.CreateSubKey("ServerID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+                        key.CreateSubKey("ServerID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree).Close();
                         key.Flush();
                         subkey = key.OpenSubKey("ServerID", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                     }
@@ -755,6 +761,7 @@ namespace TivoliTool
                     subkey.SetValue("value", val, Microsoft.Win32.RegistryValueKind.String);
                     subkey.Close();
                     this.Output("ServerID set to " + val, true);
+                    key.Close();
                 }
                 else
                 {
@@ -768,7 +775,7 @@ namespace TivoliTool
                 // properties entirely.
                 if (key == null)
                 {
-                    Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Renmedor", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+                    Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Renmedor", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree).Close();
                     Microsoft.Win32.Registry.LocalMachine.Flush();
                     key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Renmedor", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                 }
