@@ -57,14 +57,13 @@ namespace TivoliTool.Tests
         [Test]
         public void Start_WithoutLocationsTxt_ShowsItsMessageAndDisablesSave()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(folder);
-            File.Copy("Teams.txt", Path.Combine(folder, "Teams.txt"));
-            File.Copy("Departments.txt", Path.Combine(folder, "Departments.txt"));
-            Environment.CurrentDirectory = folder;
-            this.Start();
-            Environment.CurrentDirectory = OutputFolder;
-            Directory.Delete(folder, true);
+            InFolder(
+                folder =>
+                {
+                    File.Copy("Teams.txt", Path.Combine(folder, "Teams.txt"));
+                    File.Copy("Departments.txt", Path.Combine(folder, "Departments.txt"));
+                },
+                this.Start);
             StringAssert.Contains("Locations.txt file not found!", this.Output());
             Assert.AreEqual(5, this.Get<ComboBox>("cbTeam").Items.Count);
             Assert.IsFalse(this.Get<Button>("btnSaveProperties").Enabled);
@@ -199,14 +198,13 @@ namespace TivoliTool.Tests
         {
             this.Start();
             // An unlock.exe that exits with code 1: the example program, which does so when given no text.
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(folder);
-            File.Copy("Renmedor.Cryptography.Example.exe", Path.Combine(folder, "unlock.exe"));
-            File.Copy("Renmedor.Cryptography.dll", Path.Combine(folder, "Renmedor.Cryptography.dll"));
-            Environment.CurrentDirectory = folder;
-            this.Get<ToolStripMenuItem>("lockToolStripMenuItem").PerformClick();
-            Environment.CurrentDirectory = OutputFolder;
-            Directory.Delete(folder, true);
+            InFolder(
+                folder =>
+                {
+                    File.Copy("Renmedor.Cryptography.Example.exe", Path.Combine(folder, "unlock.exe"));
+                    File.Copy("Renmedor.Cryptography.dll", Path.Combine(folder, "Renmedor.Cryptography.dll"));
+                },
+                this.Get<ToolStripMenuItem>("lockToolStripMenuItem").PerformClick);
             Assert.IsTrue(this.Get<ToolStripMenuItem>("lockToolStripMenuItem").Checked);
             Assert.IsFalse(this.Get<ToolStripMenuItem>("startToolStripMenuItem").Enabled || this.Get<ToolStripMenuItem>("stopToolStripMenuItem").Enabled);
             StringAssert.EndsWith("Unlocking service... ERROR\n.\\unlock.exe exited with code 1", this.Output());
@@ -311,6 +309,20 @@ namespace TivoliTool.Tests
             object value = open.GetValue(name);
             open.Close();
             return value;
+        }
+
+        /// <summary>
+        /// Runs the action with a new working folder, which fill has given files from the output folder.
+        /// </summary>
+        private static void InFolder(Action<string> fill, Action action)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            fill(folder);
+            Environment.CurrentDirectory = folder;
+            action();
+            Environment.CurrentDirectory = OutputFolder;
+            Directory.Delete(folder, true);
         }
 
         private void Start()
