@@ -36,7 +36,7 @@ namespace TivoliTool
             this.txtStatus = new System.Windows.Forms.TextBox();
             this.txtDescription = new System.Windows.Forms.TextBox();
             this.txtName = new System.Windows.Forms.TextBox();
-            this.dfdfdfddf = new System.Windows.Forms.Label();
+            this.lblLogOnAs = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -188,7 +188,7 @@ namespace TivoliTool
             this.groupBox1.Controls.Add(this.txtStatus);
             this.groupBox1.Controls.Add(this.txtDescription);
             this.groupBox1.Controls.Add(this.txtName);
-            this.groupBox1.Controls.Add(this.dfdfdfddf);
+            this.groupBox1.Controls.Add(this.lblLogOnAs);
             this.groupBox1.Controls.Add(this.label5);
             this.groupBox1.Controls.Add(this.label4);
             this.groupBox1.Controls.Add(this.label3);
@@ -267,15 +267,15 @@ namespace TivoliTool
             this.txtName.TabIndex = 7;
             this.txtName.TabStop = false;
             // 
-            // dfdfdfddf
+            // lblLogOnAs
             // 
-            this.dfdfdfddf.AutoSize = true;
-            this.dfdfdfddf.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dfdfdfddf.Location = new System.Drawing.Point(310, 112);
-            this.dfdfdfddf.Name = "dfdfdfddf";
-            this.dfdfdfddf.Size = new System.Drawing.Size(70, 13);
-            this.dfdfdfddf.TabIndex = 5;
-            this.dfdfdfddf.Text = "Log On As:";
+            this.lblLogOnAs.AutoSize = true;
+            this.lblLogOnAs.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLogOnAs.Location = new System.Drawing.Point(310, 112);
+            this.lblLogOnAs.Name = "lblLogOnAs";
+            this.lblLogOnAs.Size = new System.Drawing.Size(70, 13);
+            this.lblLogOnAs.TabIndex = 5;
+            this.lblLogOnAs.Text = "Log On As:";
             // 
             // label5
             // 
@@ -787,7 +787,7 @@ namespace TivoliTool
         private System.Windows.Forms.ToolStripMenuItem serviceToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem lockToolStripMenuItem;
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.Label dfdfdfddf;
+        private System.Windows.Forms.Label lblLogOnAs;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label3;
