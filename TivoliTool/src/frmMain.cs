@@ -109,14 +109,14 @@ namespace TivoliTool
                 Cursor.Current = Cursors.WaitCursor;
                 this.LockOrUnlockProcess = new Process();
                 this.LockOrUnlockProcess.StartInfo.FileName = sFileName;
-                int x = 0;
+                int iWaited = 0;
                 this.LockOrUnlockProcess.Start();
-                // Waits in one-second slices. Once x passes 30000, after about 31 seconds, Kill is
-                // called on each further tick until the process exits.
+                // Waits in one-second slices. Once iWaited passes 30000, after about 31 seconds,
+                // Kill is called on each further tick until the process exits.
                 while (!this.LockOrUnlockProcess.WaitForExit(1000))
                 {
-                    x += 1000;
-                    if (x > 30000)
+                    iWaited += 1000;
+                    if (iWaited > 30000)
                     {
                         this.Output("Taking too long, attempting to kill the process.", Color.Red, false);
                         this.LockOrUnlockProcess.Kill();
@@ -595,7 +595,7 @@ namespace TivoliTool
         {
             // This stays true only when every required field has non-whitespace text. Group is the
             // single field left out of the check.
-            bool bErr = true;
+            bool bValid = true;
             if (this.cbTeam.Text.Trim() == string.Empty ||
                 this.cbLocation.Text.Trim() == string.Empty ||
                 this.cbDepartment.Text.Trim() == string.Empty ||
@@ -606,11 +606,11 @@ namespace TivoliTool
                 this.txtServerID.Text.Trim() == string.Empty ||
                 this.cbEnvironment.Text.Trim() == string.Empty)
             {
-                bErr = false;
+                bValid = false;
                 MessageBox.Show("All properties except 'Group' must be filled out", "Tivoli Tool - Invalid Input");
             }
 
-            if (!bErr)
+            if (!bValid)
             {
                 return;
             }
