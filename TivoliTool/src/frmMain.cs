@@ -370,37 +370,37 @@ namespace TivoliTool
                 key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Renmedor", Microsoft.Win32.RegistryKeyPermissionCheck.ReadSubTree);
                 if (key != null)
                 {
-                    object regKeyVal = key.GetValue("CPLOffice", (object)0);
+                    object regKeyVal = key.GetValue("CPLOffice", 0);
                     // Missing values default to 0, which gives unchecked. Any non-zero integer
                     // checks the box, for example 1 or 2 both give true. A value that does not
                     // parse as an integer throws, and nothing below it in this handler runs.
                     this.chkCPLOffice.Checked = Convert.ToBoolean(Int32.Parse(regKeyVal.ToString()));
 
-                    regKeyVal = key.GetValue("CPLProject", (object)0);
+                    regKeyVal = key.GetValue("CPLProject", 0);
                     this.chkCPLProject.Checked = Convert.ToBoolean(Int32.Parse(regKeyVal.ToString()));
 
-                    regKeyVal = key.GetValue("CPLVisio", (object)0);
+                    regKeyVal = key.GetValue("CPLVisio", 0);
                     this.chkCPLVisio.Checked = Convert.ToBoolean(Int32.Parse(regKeyVal.ToString()));
 
-                    regKeyVal = key.GetValue("CPLRDS", (object)0);
+                    regKeyVal = key.GetValue("CPLRDS", 0);
                     this.chkCPLRDS.Checked = Convert.ToBoolean(Int32.Parse(regKeyVal.ToString()));
 
-                    regKeyVal = key.GetValue("CPLVS", (object)0);
+                    regKeyVal = key.GetValue("CPLVS", 0);
                     this.chkCPLVS.Checked = Convert.ToBoolean(Int32.Parse(regKeyVal.ToString()));
 
-                    regKeyVal = key.GetValue("CPLSharepoint", (object)0);
+                    regKeyVal = key.GetValue("CPLSharepoint", 0);
                     this.chkCPLSharepoint.Checked = Convert.ToBoolean(Int32.Parse(regKeyVal.ToString()));
 
-                    regKeyVal = key.GetValue("CPLExchange", (object)0);
+                    regKeyVal = key.GetValue("CPLExchange", 0);
                     this.chkCPLExchange.Checked = Convert.ToBoolean(Int32.Parse(regKeyVal.ToString()));
 
-                    regKeyVal = key.GetValue("CPLOS", (object)0);
+                    regKeyVal = key.GetValue("CPLOS", 0);
                     this.chkCPLOS.Checked = Convert.ToBoolean(Int32.Parse(regKeyVal.ToString()));
 
-                    regKeyVal = key.GetValue("CPLSQLServer", (object)0);
+                    regKeyVal = key.GetValue("CPLSQLServer", 0);
                     this.chkCPLSQLServer.Checked = Convert.ToBoolean(Int32.Parse(regKeyVal.ToString()));
 
-                    regKeyVal = key.GetValue("CPLLync", (object)0);
+                    regKeyVal = key.GetValue("CPLLync", 0);
                     this.chkCPLLync.Checked = Convert.ToBoolean(Int32.Parse(regKeyVal.ToString()));
 
                     regKeyVal = key.GetValue("InternalLicensing", string.Empty);
